@@ -41,6 +41,7 @@ public class MainMenuListener : MonoBehaviour
 	
 	public void AdsCoins(){
 		GameConstants.updateCoins(GameConstants.getCoins() + 500);
+		coinsLabel.text = "" + GameConstants.getCoins ();
 	}
 
     public void storeButtonClicked()

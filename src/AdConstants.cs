@@ -1,0 +1,6 @@
+public class AdConstants
+{
+    public enum States { OnMoreGames }
+
+    public static States currentState;
+}
