@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static GameConstants;
 
 public class ControllerScriptTests : SceneTest
 {
@@ -19,13 +20,13 @@ public class ControllerScriptTests : SceneTest
             Assert.Equal(scene, Application.loadedLevelName);
         }
         Assert.Equal(1, ControllerScript.team2);
-        Assert.Equal(GameConstants.GameMode.TUTORIAL, GameConstants.mode);
+        Assert.Equal(GameMode.TUTORIAL, GameConstants.mode);
     }
 
     [Fact]
     public void teamNumbersFollowTheTeamListAndOnlyTeamsOneToNineSetEnemyStats()
     {
-        GameConstants.mode = GameConstants.GameMode.SUDDEN_DEATH;
+        GameConstants.mode = GameMode.SUDDEN_DEATH;
         ControllerScript.team1 = 1;
         string[] teams = ControllerScript.getArrayOfTeams();
         Assert.Equal(new[] { 32, 9 }, new[] { teams.Length, ControllerScript.getArrayOfPlayerNames().Length });
@@ -46,10 +47,10 @@ public class ControllerScriptTests : SceneTest
     public void ownTeamTurnsIntoUruguayInWorldCupAndQuickMatchOnly()
     {
         ControllerScript.team1 = 4;
-        foreach (GameConstants.GameMode mode in Enum.GetValues<GameConstants.GameMode>())
+        foreach (GameMode mode in Enum.GetValues<GameMode>())
         {
             GameConstants.mode = mode;
-            bool uru = mode == GameConstants.GameMode.WORLDCUP || mode == GameConstants.GameMode.QUICK_MATCH;
+            bool uru = mode == GameMode.WORLDCUP || mode == GameMode.QUICK_MATCH;
             Assert.Equal(uru ? "URU" : "GER", ControllerScript.getTeamNameInt(4));
             Assert.Equal("ESP", ControllerScript.getTeamNameInt(3));
         }

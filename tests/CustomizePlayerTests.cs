@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static GameConstants;
 
 public class CustomizePlayerTests : SceneTest
 {
@@ -41,15 +42,15 @@ public class CustomizePlayerTests : SceneTest
     [Fact]
     public void nextOpensTheModesMenuAndCloses()
     {
-        foreach (GameConstants.GameMode mode in new[] { GameConstants.GameMode.QUICK_MATCH, GameConstants.GameMode.SUDDEN_DEATH, GameConstants.GameMode.WORLDCUP })
+        foreach (GameMode mode in new[] { GameMode.QUICK_MATCH, GameMode.SUDDEN_DEATH, GameMode.WORLDCUP })
         {
             Engine.NewScene();
             GameConstants.mode = mode;
             customizeMenu().nextButtonClicked();
             Engine.Frame();
             Assert.Equal(0, count("PlayerCustomizationMenu"));
-            Assert.Equal(mode == GameConstants.GameMode.QUICK_MATCH ? 1 : 0, count("VersusMenu"));
-            Assert.Equal(mode == GameConstants.GameMode.SUDDEN_DEATH ? 1 : 0, count("SuddenDeathTournament"));
+            Assert.Equal(mode == GameMode.QUICK_MATCH ? 1 : 0, count("VersusMenu"));
+            Assert.Equal(mode == GameMode.SUDDEN_DEATH ? 1 : 0, count("SuddenDeathTournament"));
         }
     }
 

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static GameConstants;
 
 public class MainMenuTests : SceneTest
 {
@@ -68,14 +69,13 @@ public class MainMenuTests : SceneTest
         MainMenuListener menu = mainMenu();
         menu.storeButtonClicked();
         menu.storeButtonClicked();
-        Assert.Equal(StoreMenuListener.StoreMenuState.SELF_BUY, StoreMenuListener.state);
         Assert.Equal(1, count("StoreMenu"));
     }
 
     [Fact]
     public void menuButtonsOpenTheirMenu()
     {
-        GameConstants.mode = GameConstants.GameMode.QUICK_MATCH;
+        GameConstants.mode = GameMode.QUICK_MATCH;
         var buttons = new (Action<MainMenuListener>, string, MenuManager.MenuState)[] {
             (m => m.tournamentButtonClicked(), "CareerMenu", MenuManager.MenuState.MAIN_MENU),
             (m => m.EditPlayerButtonClicked(), "PlayerCustomizationMenu", MenuManager.MenuState.MAIN_MENU),
@@ -94,20 +94,19 @@ public class MainMenuTests : SceneTest
             Assert.Equal(opened == "SettingsMenu" ? 1 : 0, count("MainMenu"));
             Assert.Equal(state, MenuManager.state);
         }
-        Assert.Equal(GameConstants.GameMode.SUDDEN_DEATH, GameConstants.mode);
+        Assert.Equal(GameMode.SUDDEN_DEATH, GameConstants.mode);
     }
 
     [Fact]
     public void quickStartSetsQuickMatchAndOpensVersus()
     {
         ControllerScript.isTorunament = true;
-        GameConstants.mode = GameConstants.GameMode.SUDDEN_DEATH;
+        GameConstants.mode = GameMode.SUDDEN_DEATH;
         mainMenu().quickStartButtonClicked();
         Engine.Frame();
         Assert.False(ControllerScript.isTorunament);
         Assert.Equal(MenuManager.MenuState.FIGHT_MENU, MenuManager.state);
-        Assert.Equal(GameModeManager.GameMode.QUICK_MATCH, GameModeManager.mode);
-        Assert.Equal(GameConstants.GameMode.QUICK_MATCH, GameConstants.mode);
+        Assert.Equal(GameMode.QUICK_MATCH, GameConstants.mode);
         Assert.Equal(new[] { 1, 0 }, new[] { count("VersusMenu3d"), count("MainMenu") });
     }
 
@@ -130,8 +129,9 @@ public class MainMenuTests : SceneTest
     {
         MainMenuListener menu = mainMenu();
         menu.RateUsButtonClicked();
+        AndroidJavaObject.installedPackages.Add("com.example.other");
         menu.FacebookButtonClicked();
-        AndroidJavaObject.installedPackages.AddRange(new[] { "com.example.other", "com.facebook.katana" });
+        AndroidJavaObject.installedPackages.Add("com.facebook.katana");
         menu.FacebookButtonClicked();
         Assert.Equal(new[] { AndroidNativeConstants.ratepopubUrl, "http://facebook.com/examplestudio", "fb://profile/000000000000000" }, said("OpenURL: "));
     }

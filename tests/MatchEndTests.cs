@@ -1,12 +1,13 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static GameConstants;
 
 public class MatchEndTests : SceneTest
 {
     static readonly string[] screens = { "KOMatchEndMenu", "MatchEndMenu" };
 
-    static void playedAgainst(int team2, GameConstants.GameMode mode)
+    static void playedAgainst(int team2, GameMode mode)
     {
         GameConstants.mode = mode;
         GameConstants.loadMySelectedTeam();
@@ -26,7 +27,7 @@ public class MatchEndTests : SceneTest
     [Fact]
     public void bothResultsShowTeamsAndTheLocalisedResult()
     {
-        playedAgainst(12, GameConstants.GameMode.SUDDEN_DEATH);
+        playedAgainst(12, GameMode.SUDDEN_DEATH);
         foreach (string screen in screens)
         {
             openScreen(screen);
@@ -39,21 +40,21 @@ public class MatchEndTests : SceneTest
     [Fact]
     public void pointsResultShowsRoundsAndTotalsAndSetsRoundEndStates()
     {
-        playedAgainst(2, GameConstants.GameMode.LEAGUE);
+        playedAgainst(2, GameMode.LEAGUE);
         AiScript.enemyCurrentState = AiScript.enemyState.ROUND_VICTORY;
         playerCombat.playerCurrentState = playerCombat.playerState.ROUND_DEFEAT;
-        GameConstants.winner = GameConstants.Winner.DRAW;
+        GameConstants.winner = Winner.DRAW;
         openScreen("MatchEndMenu");
         Assert.Equal(new[] { "7.5", "3.0", "2.3", "6.0", "10.5", "8.3" },
             new[] { text("PlayerRound1"), text("PlayerRound2"), text("AIRound1"), text("AIRound2"), text("PlayerTotal"), text("AITotal") });
         // A draw leaves both states as they were.
         Assert.Equal(AiScript.enemyState.ROUND_VICTORY, AiScript.enemyCurrentState);
         Assert.Equal(playerCombat.playerState.ROUND_DEFEAT, playerCombat.playerCurrentState);
-        GameConstants.winner = GameConstants.Winner.PLAYER;
+        GameConstants.winner = Winner.PLAYER;
         openScreen("MatchEndMenu");
         Assert.Equal(AiScript.enemyState.ROUND_DEFEAT, AiScript.enemyCurrentState);
         Assert.Equal(playerCombat.playerState.ROUND_VICTORY, playerCombat.playerCurrentState);
-        GameConstants.winner = GameConstants.Winner.AI;
+        GameConstants.winner = Winner.AI;
         openScreen("MatchEndMenu");
         Assert.Equal(AiScript.enemyState.ROUND_VICTORY, AiScript.enemyCurrentState);
         Assert.Equal(playerCombat.playerState.ROUND_DEFEAT, playerCombat.playerCurrentState);
@@ -64,7 +65,7 @@ public class MatchEndTests : SceneTest
     {
         foreach (string screen in screens)
         {
-            playedAgainst(2, GameConstants.GameMode.SUDDEN_DEATH);
+            playedAgainst(2, GameMode.SUDDEN_DEATH);
             GameObject menu = openScreen(screen);
             Time.timeScale = 0;
             menu.SendMessage("restartButtonClicked");
@@ -78,9 +79,9 @@ public class MatchEndTests : SceneTest
     [Fact]
     public void bothQuitsOpenTheModesNextScreenAndClearTheMatch()
     {
-        var next = new Dictionary<GameConstants.GameMode, string> {
-            { GameConstants.GameMode.QUICK_MATCH, "QuickMatchEndMenuManager" }, { GameConstants.GameMode.WORLDCUP, "WCMatchEndMenuManager" },
-            { GameConstants.GameMode.SUDDEN_DEATH, "KOMatchEndMenuManager" }, { GameConstants.GameMode.LEAGUE, "MatchEndMenu_Leaguae" } };
+        var next = new Dictionary<GameMode, string> {
+            { GameMode.QUICK_MATCH, "QuickMatchEndMenuManager" }, { GameMode.WORLDCUP, "WCMatchEndMenuManager" },
+            { GameMode.SUDDEN_DEATH, "KOMatchEndMenuManager" }, { GameMode.LEAGUE, "MatchEndMenu_Leaguae" } };
         foreach (string screen in screens)
             foreach (var pair in next)
             {
@@ -94,7 +95,7 @@ public class MatchEndTests : SceneTest
                 Assert.Empty(GameConstants.plRoundPoints);
                 Assert.Equal(0, count(screen));
                 // The knockout screen has no league branch.
-                Assert.Equal(screen == "MatchEndMenu" || pair.Key != GameConstants.GameMode.LEAGUE ? 1 : 0, count(pair.Value));
+                Assert.Equal(screen == "MatchEndMenu" || pair.Key != GameMode.LEAGUE ? 1 : 0, count(pair.Value));
             }
     }
 }

@@ -56,8 +56,8 @@ public class OtherMenuTests : SceneTest
     {
         MenuManager.state = MenuManager.MenuState.FIGHT_MENU;
         open<EarnCoinsMenuListener>("Menus/EarnCoinsMenu").backButtonClicked();
-        Engine.Frame();
         Assert.Equal(MenuManager.MenuState.MAIN_MENU, MenuManager.state);
+        Engine.Frame();
         Assert.Equal(new[] { 1, 0 }, new[] { count("MainMenu"), count("EarnCoinsMenu") });
     }
 }
