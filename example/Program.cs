@@ -38,9 +38,11 @@ public static class Program
             UnityEngine.Object.Instantiate(Resources.Load(words[1]));
         else
         {
-            // A button's method, called on the open menu that has it, as an NGUI button does.
-            foreach (MonoBehaviour menu in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>())
+            // A button's method, called on the newest open menu that has it, as an NGUI button does.
+            MonoBehaviour[] menus = UnityEngine.Object.FindObjectsOfType<MonoBehaviour>();
+            for (int i = menus.Length - 1; i >= 0; i--)
             {
+                MonoBehaviour menu = menus[i];
                 MethodInfo method = menu.GetType().GetMethod(command, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes);
                 if (method != null)
                 {

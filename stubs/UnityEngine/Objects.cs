@@ -31,7 +31,7 @@ namespace UnityEngine
             ((GameObject)target).kept = true;
         }
 
-        public static List<T> FindObjectsOfType<T>() where T : Object
+        public static T[] FindObjectsOfType<T>() where T : Object
         {
             List<T> found = new List<T>();
             foreach (GameObject go in GameObject.live.ToArray())
@@ -40,7 +40,7 @@ namespace UnityEngine
                     found.Add(go as T);
                 found.AddRange(go.GetComponents<T>());
             }
-            return found;
+            return found.ToArray();
         }
     }
 
@@ -179,7 +179,7 @@ namespace UnityEngine
         public static void Frame()
         {
             Input.beginFrame();
-            List<MonoBehaviour> behaviours = Object.FindObjectsOfType<MonoBehaviour>();
+            MonoBehaviour[] behaviours = Object.FindObjectsOfType<MonoBehaviour>();
             foreach (MonoBehaviour behaviour in behaviours)
                 if (!behaviour.started)
                 {
