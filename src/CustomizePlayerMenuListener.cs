@@ -29,7 +29,7 @@ public class CustomizePlayerMenuListener : MonoBehaviour
 
         arrayOfTeamLogo = ControllerScript.getArrayOfTeams();
         SoundEffectManager.instance.playMenuBackgroundSound();
-        if (ControllerScript.team1.Equals(string.Empty))
+        if (ControllerScript.team1.Equals(0))
         {
             ControllerScript.team1 = 1;
         }

@@ -22,8 +22,8 @@ public class MainMenuListener : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The Android back button maps to Escape; each press creates another menu instance.
-        if (Input.GetKeyDown(KeyCode.Escape))
+        // The Android back button maps to Escape; a press opens the menu unless one is already open.
+        if (Input.GetKeyDown(KeyCode.Escape) && GameObject.Find("MoreGamesEndMenu(Clone)") == null)
         {
             Instantiate(Resources.Load("Menus/MoreGamesEndMenu"));
         }
