@@ -193,7 +193,7 @@ public class ControllerScript : MonoBehaviour
             {
                 TeamNumber = 9;
             }
-            else if ((int)GameConstants.mode == (int)(GameConstants.GameMode.QUICK_MATCH))
+            else if (GameConstants.mode == GameConstants.GameMode.QUICK_MATCH)
             {
                 TeamNumber = 9;
             }

@@ -117,7 +117,7 @@ public class CustomizePlayerMenuListener : MonoBehaviour
     {
         // Only quick match and sudden death open a follow-up menu; other modes just close this
         // menu.
-        if ((int)GameConstants.mode == (int)GameConstants.GameMode.QUICK_MATCH)
+        if (GameConstants.mode == GameConstants.GameMode.QUICK_MATCH)
         {
             Instantiate(Resources.Load("Menus/VersusMenu"));
         }

@@ -44,7 +44,7 @@ public class KOMatchEndMenuListener : MonoBehaviour
     public void QuitMatchButtonClicked()
     {
         Time.timeScale = 1;
-        if ((int)GameConstants.mode == (int)(GameConstants.GameMode.QUICK_MATCH))
+        if (GameConstants.mode == GameConstants.GameMode.QUICK_MATCH)
         {
             Instantiate(Resources.Load("SubMenus/QuickMatchEndMenuManager"));
 

@@ -14,7 +14,7 @@ public class MainMenuListener : MonoBehaviour
 		// Loads the saved team before the flag reads team1Name.
 		GameConstants.loadMySelectedTeam ();
 		coinsLabel.text = "" + GameConstants.getCoins ();
-		playerName.text = GameConstants.getPlayerName().ToString();
+		playerName.text = GameConstants.getPlayerName();
         flag.spriteName = ControllerScript.team1Name;
         SoundEffectManager.instance.playMenuBackgroundSound();
 	}

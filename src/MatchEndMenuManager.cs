@@ -42,7 +42,7 @@ public class MatchEndMenuManager : MonoBehaviour
         Localization.LoadAndSelect(Localization.language);
 
         // A draw or any other winner value leaves both animation states unchanged.
-        if ((int)GameConstants.winner == (int)(GameConstants.Winner.PLAYER))
+        if (GameConstants.winner == GameConstants.Winner.PLAYER)
         {
             AiScript.enemyCurrentState = AiScript.enemyState.ROUND_DEFEAT;
             playerCombat.playerCurrentState = playerCombat.playerState.ROUND_VICTORY;
@@ -66,7 +66,7 @@ public class MatchEndMenuManager : MonoBehaviour
     public void QuitMatchButtonClicked()
     {
         Time.timeScale = 1;
-        if ((int)GameConstants.mode == (int)(GameConstants.GameMode.QUICK_MATCH))
+        if (GameConstants.mode == GameConstants.GameMode.QUICK_MATCH)
         {
             Instantiate(Resources.Load("SubMenus/QuickMatchEndMenuManager"));
 
