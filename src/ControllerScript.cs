@@ -10,7 +10,7 @@ public class ControllerScript : MonoBehaviour
     public static int team1, team2;
     public static string team1Name;
 
-    public static string tournamentPlaayingTeam = string.Empty;
+    public static string tournamentPlayingTeam = string.Empty;
 
     public static bool isGameEnd = false;
 
@@ -18,13 +18,13 @@ public class ControllerScript : MonoBehaviour
 
     public static bool sprintEnabled = false;
 
-    public static bool isTorunament;
+    public static bool isTournament;
 
     /// <summary>
     /// Contains the same nine codes as team numbers 1 to 9 in getTeamNameInt, which are the only
     /// teams given enemy stats.
     /// </summary>
-    public static string[] getArrayOfTopPlayingTeamss = { "BEL", "ARG", "ESP", "GER", "BRA", "POR", "COL", "ENG", "URU" };
+    public static string[] arrayOfTopPlayingTeams = { "BEL", "ARG", "ESP", "GER", "BRA", "POR", "COL", "ENG", "URU" };
 
 	// Use this for initialization
 	void Start () 
@@ -76,16 +76,16 @@ public class ControllerScript : MonoBehaviour
     {
         // Array position plus one equals the team number used by getTeamNameInt; for example,
         // index 0 "BEL" is team 1.
-        string[] getArrayOfTeam = { "BEL", "ARG", "ESP", "GER", "BRA", "POR", "COL", "ENG", "URU", "SUI", "ECU", "ITA", "NED", "RUS", "WAL",
+        string[] arrayOfTeams = { "BEL", "ARG", "ESP", "GER", "BRA", "POR", "COL", "ENG", "URU", "SUI", "ECU", "ITA", "NED", "RUS", "WAL",
 									"CRO", "HUN", "TUR", "BIH", "MEX", "JPN", "FRA", "CZE", "SVK", "UKR", "IRE", "USA", "IND", "PAK", "INA","SAU","AUS"};
-        return getArrayOfTeam;
+        return arrayOfTeams;
     }
 
     public static string[] getArrayOfPlayerNames()
     {
-        string[] getArrayOfPlayerName = { "Francious", "Ali", "Jack", "Shang", "George", "Ahmed", "Angelo", "Bruce", "Craig" };
+        string[] arrayOfPlayerNames = { "Francious", "Ali", "Jack", "Shang", "George", "Ahmed", "Angelo", "Bruce", "Craig" };
 
-        return getArrayOfPlayerName;
+        return arrayOfPlayerNames;
     }
 
     public static bool isFacebookSharingEnabled()

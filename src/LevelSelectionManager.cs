@@ -6,7 +6,7 @@ public class LevelSelectionManager : MonoBehaviour
     public static LevelSelectionManager instance;
 
     public int selectedMapNumber;
-    public string selectedOponentCountry;
+    public string selectedOpponentCountry;
 
     /// <summary>
     /// The map of each team of ControllerScript.getArrayOfTeams, in its order: 0 Europe,

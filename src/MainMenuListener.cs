@@ -74,7 +74,7 @@ public class MainMenuListener : MonoBehaviour
     {
         // Quick start resets tournament state and sets the mode in both GameModeManager and
         // GameConstants.
-        ControllerScript.isTorunament = false;
+        ControllerScript.isTournament = false;
         MenuManager.state = MenuManager.MenuState.FIGHT_MENU;
         GameModeManager.mode = GameModeManager.GameMode.QUICK_MATCH;
         GameConstants.mode = GameConstants.GameMode.QUICK_MATCH;
@@ -118,7 +118,7 @@ public class MainMenuListener : MonoBehaviour
     {
 
         /// Open Android rate url
-        Application.OpenURL(AndroidNativeConstants.ratepopubUrl);
+        Application.OpenURL(AndroidNativeConstants.ratePopupUrl);
     }
 
     public void MoreGamesButtonClicked()

@@ -30,7 +30,7 @@ public class ControllerScriptTests : SceneTest
         ControllerScript.team1 = 1;
         string[] teams = ControllerScript.getArrayOfTeams();
         Assert.Equal(new[] { 32, 9 }, new[] { teams.Length, ControllerScript.getArrayOfPlayerNames().Length });
-        Assert.Equal(ControllerScript.getArrayOfTopPlayingTeamss, teams[..9]);
+        Assert.Equal(ControllerScript.arrayOfTopPlayingTeams, teams[..9]);
         for (int i = 1; i <= 33; i++)
         {
             GameConstants.ENEMY_DEFENCE_VALUE = GameConstants.ENEMY_SPEED_VALUE = GameConstants.ENEMY_ATTACK_VALUE = GameConstants.ENEMY_QUICKNESS_VALUE = GameConstants.ENEMY_KICK_VALUE = 0;

@@ -100,11 +100,11 @@ public class MainMenuTests : SceneTest
     [Fact]
     public void quickStartSetsQuickMatchAndOpensVersus()
     {
-        ControllerScript.isTorunament = true;
+        ControllerScript.isTournament = true;
         GameConstants.mode = GameMode.SUDDEN_DEATH;
         mainMenu().quickStartButtonClicked();
         Engine.Frame();
-        Assert.False(ControllerScript.isTorunament);
+        Assert.False(ControllerScript.isTournament);
         Assert.Equal(MenuManager.MenuState.FIGHT_MENU, MenuManager.state);
         Assert.Equal(GameMode.QUICK_MATCH, GameConstants.mode);
         Assert.Equal(new[] { 1, 0 }, new[] { count("VersusMenu3d"), count("MainMenu") });
@@ -133,6 +133,6 @@ public class MainMenuTests : SceneTest
         menu.FacebookButtonClicked();
         AndroidJavaObject.installedPackages.Add("com.facebook.katana");
         menu.FacebookButtonClicked();
-        Assert.Equal(new[] { AndroidNativeConstants.ratepopubUrl, "http://facebook.com/examplestudio", "fb://profile/000000000000000" }, said("OpenURL: "));
+        Assert.Equal(new[] { AndroidNativeConstants.ratePopupUrl, "http://facebook.com/examplestudio", "fb://profile/000000000000000" }, said("OpenURL: "));
     }
 }

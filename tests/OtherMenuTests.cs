@@ -28,7 +28,7 @@ public class OtherMenuTests : SceneTest
         LevelSelectionManager.instance.selectedMapNumber = 2;
         open<CountrySelectionMenuListener>("Menus/CountrySelectionMenu");
         GameObject.Find("AUS").SendMessage("OnClick");
-        Assert.Equal("AUS", LevelSelectionManager.instance.selectedOponentCountry);
+        Assert.Equal("AUS", LevelSelectionManager.instance.selectedOpponentCountry);
         Assert.Equal(1, count("LoadingMenu"));
         Engine.Frame();
         Assert.Equal("Football_Match", Application.loadedLevelName);
